@@ -182,6 +182,7 @@ namespace MyFormProject
 		decimal wi;
 		decimal he;
 		
+		[STAThread]
 		public static void Main(string[] args)
 		{
 			Application.Run(new MainForm(args));
@@ -2136,7 +2137,6 @@ namespace MyFormProject
 		 
 
 #region prepare command line
-		[STAThread]
 		void getit()
 	
 		{
@@ -2210,7 +2210,7 @@ namespace MyFormProject
 			else { cmdline+=" -aa "+aa.Value; }
 
 			// Animation flags are emitted only once an .la file has been chosen. The frame range
-			// is added only when "From Frame" is ticked, but step, interlace and odd always follow
+			// is added only when "From Frame" is ticked, but step, fps, interlace and odd always follow
 			// the file.
 			if(Anifile!=null) {
 					cmdline+=" -af \""+Anifile+"\"";
@@ -2220,6 +2220,7 @@ namespace MyFormProject
 					cmdline+=" -ef "+ef.Value;
 				}
 				cmdline+=" -step "+step.Value;
+				cmdline+=" -fps "+fsp.Value;
 				if(interlace.Checked) { cmdline+=" -il"; }
 				if(odd.Checked) { cmdline+=" -odd"; }
 			}
@@ -2332,13 +2333,12 @@ namespace MyFormProject
 					ptlens+="o f0 y0 p-90 r0 v90 +buf -buf \n"+"\n";
 					ptlens+="m g1.8 i2 \n";
 					rt.Text=ptlens;
-					// cubic.txt goes into the output directory, but ptstitcher is called with
-					// relative names. It only finds the script and faces if its working directory
-					// is that folder.
-					rt.SaveFile(ptsname+"\\cubic.txt",RichTextBoxStreamType.PlainText);
+					// cubic.txt goes into the output directory, and ptstitcher is called with
+					// relative names, so it is started with that folder as its working directory.
+					rt.SaveFile(Path.Combine(ptsname,"cubic.txt"),RichTextBoxStreamType.PlainText);
 
 					string lexe="ptstitcher";
-					System.Diagnostics.Process.Start(lexe,"-o "+tempname+" cubic.txt "+tempname+"_1"+ext+" "+tempname+"_2"+ext+" "+tempname+"_3"+ext+" "+tempname+"_4"+ext+" "+tempname+"_5"+ext+" "+tempname+"_6"+ext);
+					System.Diagnostics.Process.Start(new ProcessStartInfo(lexe,"-o "+tempname+" cubic.txt "+tempname+"_1"+ext+" "+tempname+"_2"+ext+" "+tempname+"_3"+ext+" "+tempname+"_4"+ext+" "+tempname+"_5"+ext+" "+tempname+"_6"+ext) { WorkingDirectory=ptsname });
 				}
 			}
 			catch { MessageBox.Show("Can't execute lsray/lsrender, please add the LVS path to the systempath!"); }
@@ -2372,10 +2372,10 @@ namespace MyFormProject
 						string outdir= Path.GetDirectoryName(saveFileDialog1.FileName);
 						preview.Text=outdir;
 						System.Diagnostics.Process.Start(tool,cmdline
-						                                 +Viewfile+" -roi 0 0 "+wi/2+" "+he+" \""+LSfile+"\" \""+Path.GetDirectoryName(saveFileDialog1.FileName)+"\\"+Path.GetFileNameWithoutExtension(saveFileDialog1.FileName)+"_left" +Path.GetExtension(saveFileDialog1.FileName)+"\"");
+						                                 +Viewfile+" -roi 0 0 "+wi/2+" "+he+" \""+LSfile+"\" \""+Path.Combine(Path.GetDirectoryName(saveFileDialog1.FileName),Path.GetFileNameWithoutExtension(saveFileDialog1.FileName)+"_left" +Path.GetExtension(saveFileDialog1.FileName))+"\"");
 						
 						System.Diagnostics.Process.Start(tool,cmdline
-						                                 +Viewfile+" -roi "+wi/2+" 0 "+wi+" "+he+" \""+LSfile+"\" \""+Path.GetDirectoryName(saveFileDialog1.FileName)+"\\"+Path.GetFileNameWithoutExtension(saveFileDialog1.FileName)+"_right"+Path.GetExtension(saveFileDialog1.FileName)+"\"");
+						                                 +Viewfile+" -roi "+wi/2+" 0 "+wi+" "+he+" \""+LSfile+"\" \""+Path.Combine(Path.GetDirectoryName(saveFileDialog1.FileName),Path.GetFileNameWithoutExtension(saveFileDialog1.FileName)+"_right"+Path.GetExtension(saveFileDialog1.FileName))+"\"");
 																		
 						preview.Text=cmdline+Viewfile+" -roi "+he/2+" 0 "+wi+" "+he+" \""+Path.GetDirectoryName(saveFileDialog1.FileName)+"\\"+Path.GetFileNameWithoutExtension(saveFileDialog1.FileName)+"_xxxxx"+Path.GetExtension(saveFileDialog1.FileName)+"\"";
 					} else {
@@ -2870,7 +2870,7 @@ void makesize(object sender, System.EventArgs e) {
 		}
 		
 		void MakeA4(object sender, System.EventArgs e) {
-			width.Text="3580";
+			width.Text="3508";
 			height.Text="2480";
 		}
 		void MakeA3(object sender, System.EventArgs e) {
@@ -2878,8 +2878,8 @@ void makesize(object sender, System.EventArgs e) {
 			height.Text="3508";
 		}
 		void MakeA2(object sender, System.EventArgs e) {
-			width.Text="555";
-			height.Text="222";
+			width.Text="7016";
+			height.Text="4961";
 		}
 		void Make800(object sender, System.EventArgs e) {
 			width.Text="800";

@@ -1,7 +1,7 @@
 // Test harness: starts MainForm as Main does, on a single-threaded apartment thread under the X
 // display, in a fresh working directory holding a solution file, with the stand-ins' log in it.
 // Its own dialogs are answered as a user would: a WinForms timer sees each one open and xdotool
-// types the answer into it (a path, Return for Yes, Escape for No or Cancel).
+// clicks and types the answer into it (a path, Return for Yes, Escape for No or Cancel, a colour).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -22,7 +22,9 @@ sealed class App : IDisposable
 	public readonly List<string> Boxes = new List<string>();
 	readonly Queue<string> answers = new Queue<string>();
 	readonly HashSet<Form> seen = new HashSet<Form>();
-	readonly Dictionary<Form, Tuple<DateTime, string>> resend = new Dictionary<Form, Tuple<DateTime, string>>();
+	readonly Dictionary<Form, string> pending = new Dictionary<Form, string>();
+	Process xdo;
+	DateTime idle;
 	readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
 
 	public static void Run(Action<App> body, bool withSolution = false)
@@ -53,7 +55,6 @@ sealed class App : IDisposable
 	}
 
 	public T Get<T>(string name) { return (T)Form.GetType().GetField(name, Any).GetValue(Form); }
-	public void Set(string name, object value) { Form.GetType().GetField(name, Any).SetValue(Form, value); }
 	public string Text(string control) { return Get<Control>(control).Text; }
 
 	// A click on the control or menu item that the field holds: a check box toggles first.
@@ -87,55 +88,60 @@ sealed class App : IDisposable
 		}
 	}
 
-	// Each new dialog gets the next answer; one still open 3 s later gets its last key again,
-	// as Mono's file dialogs now and then miss the Return that follows the typed name.
+	// Each new dialog gets the next answer. Once xdotool has been idle for half a second, the open
+	// dialog gets the step that its state asks for, again until it closes: Mono's file dialogs take
+	// keys only once their name box has the focus, and now and then miss one.
 	void AnswerDialogs(object sender, EventArgs e)
 	{
-		foreach (var f in new List<Form>(resend.Keys))
-			if (f.IsDisposed || !f.Visible) resend.Remove(f);
-			else if (DateTime.Now - resend[f].Item1 > TimeSpan.FromSeconds(3)) Xdo(f, resend[f].Item2);
-		var open = new List<Form>();
-		foreach (Form f in Application.OpenForms) if (f != Form && seen.Add(f)) open.Add(f);
-		foreach (var f in open) {
-			var text = f.GetType().GetField("msgbox_text", Any);
-			if (text != null) Boxes.Add((string)text.GetValue(f));
-			var answer = answers.Count > 0 ? answers.Dequeue() : text != null ? "yes" : "cancel";
-			if (f.Text == "") { f.Close(); continue; }
-			string key = answer == "yes" ? "key Return" : answer == "no" || answer == "cancel" ? "key Escape" : "key Return";
-			if (answer == "red") {
-				key = "mousemove " + At(f, "OK") + " click 1";
-				Xdo(f, "mousemove " + At(f, "") + " click 1 sleep 0.3 " + key);
+		foreach (Form f in Application.OpenForms)
+			if (f != Form && f.Visible && seen.Add(f)) {
+				var text = f.GetType().GetField("msgbox_text", Any);
+				if (text != null) Boxes.Add((string)text.GetValue(f));
+				pending[f] = answers.Count > 0 ? answers.Dequeue() : text != null ? "yes" : "cancel";
 			}
-			else if (key == "key Return" && answer != "yes") Xdo(f, "type --delay 5 '" + answer.Replace("\"", "\\\"") + "'; sleep 0.5; xdotool " + key);
-			else Xdo(f, key);
-			resend[f] = Tuple.Create(DateTime.Now, key);
-		}
+		foreach (var f in new List<Form>(pending.Keys)) if (f.IsDisposed || !f.Visible) pending.Remove(f);
+		if (xdo != null && !xdo.HasExited) idle = DateTime.Now;
+		else if (DateTime.Now - idle > TimeSpan.FromSeconds(0.5))
+			foreach (var f in pending.Keys) { Step(f, pending[f]); break; }
 	}
 
+	void Step(Form dialog, string answer)
+	{
+		Control name = null, ok = null, red = null;
+		foreach (Control c in dialog.Controls) {
+			if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) name = c;
+			if (c is Button && c.Text == "OK") ok = c;
+			if (c.GetType().Name == "BaseColorControl") red = c.GetChildAtPoint(new System.Drawing.Point(5, 45));
+		}
+		if (dialog.Text == "" && dialog.GetType().Name == "MessageBoxForm") dialog.Close();
+		else if (dialog.Text == "") return;
+		else if (answer == "yes") Xdo(dialog, "key Return");
+		else if (answer == "no" || answer == "cancel") Xdo(dialog, "key Escape");
+		else if (answer == "red") Xdo(dialog, Click(red) + " sleep 0.3 " + Click(ok));
+		else if (name.Text != answer) Xdo(dialog, Click(name) + " sleep 0.2 key End shift+Home type --delay 5 '" + answer.Replace("\"", "\\\"") + "'");
+		else Xdo(dialog, Click(name) + " sleep 0.2 key Return");
+	}
+
+	// A mouse click at the middle of the control; the colour dialog's base colour at (5, 45) is red.
+	static string Click(Control c)
+	{
+		var p = c.PointToScreen(new System.Drawing.Point(c.Width / 2, c.Height / 2));
+		return "mousemove " + p.X + " " + p.Y + " click 1";
+	}
+
+	// The keys go in a second xdotool run: after a search, xdotool would send them to the window
+	// found, and a Return or Escape that closes it would never be let go.
 	void Xdo(Form dialog, string keys)
 	{
 		var title = System.Text.RegularExpressions.Regex.Replace(dialog.Text, "[^A-Za-z0-9 ]", ".");
-		Process.Start(new ProcessStartInfo("sh", "-c \"timeout 30 xdotool search --sync --name '^" + title + "$' windowfocus --sync sleep 0.3 " + keys + "\"") { UseShellExecute = false });
-		if (resend.ContainsKey(dialog)) resend[dialog] = Tuple.Create(DateTime.Now, resend[dialog].Item2);
-	}
-
-	// The screen point of the dialog's button with that text, or for "" of the colour dialog's
-	// base colour at the start of the second row, which is pure red.
-	static string At(Control dialog, string text)
-	{
-		foreach (Control c in dialog.Controls) {
-			var inner = c.GetType().Name == "BaseColorControl" ? c.GetChildAtPoint(new System.Drawing.Point(5, 45)) : c;
-			if (inner != null && (text == "" ? inner != c : c is Button && c.Text == text)) {
-				var p = inner.PointToScreen(new System.Drawing.Point(inner.Width / 2, inner.Height / 2));
-				return p.X + " " + p.Y;
-			}
-		}
-		throw new InvalidOperationException("no '" + text + "' in " + dialog.Text);
+		xdo = Process.Start(new ProcessStartInfo("sh", "-c \"timeout 5 xdotool search --onlyvisible --name '^" + title + "$' windowfocus --sync && sleep 0.2 && xdotool " + keys + "\"") { UseShellExecute = false });
+		idle = DateTime.Now;
 	}
 
 	public void Dispose()
 	{
 		timer.Stop();
+		if (xdo != null) xdo.WaitForExit();
 		Form.Close();
 		Form.Dispose();
 		Application.DoEvents();

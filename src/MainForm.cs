@@ -2210,8 +2210,8 @@ namespace MyFormProject
 			else { cmdline+=" -aa "+aa.Value; }
 
 			// Animation flags are emitted only once an .la file has been chosen. The frame range
-			// is added only when "From Frame" is ticked, but step, fps, interlace and odd always follow
-			// the file.
+			// is added only when "From Frame" is ticked, but step, fps, interlace and odd always
+			// follow the file.
 			if(Anifile!=null) {
 					cmdline+=" -af \""+Anifile+"\"";
 

@@ -15,6 +15,7 @@ public class JobTests
 			Assert.Equal(360, app.Form.Height);
 			Assert.False(app.Get<CheckBox>("alpha").Visible);
 			Assert.True(app.Get<bool>("demo"));
+			Assert.True(app.Form.GetType().GetMethod("Main").IsDefined(typeof(STAThreadAttribute), false));
 			Assert.False(app.Get<Button>("b_render").Enabled);
 		});
 		App.Run(app => {

@@ -1,6 +1,7 @@
 // The rules, branches and error paths that the jobs rest on, grouped by the part they belong to.
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -211,7 +212,7 @@ public class StartRules
 			app.Answer(pano).Click("b_pano");
 			app.Until(() => File.Exists(Path.Combine(app.Dir, "pano")), "the stitched panorama");
 			Assert.StartsWith("p w1024 nTIFF", File.ReadAllText(Path.Combine(app.Dir, "cubic.txt")));
-			Assert.Equal(2, app.Log.Split('\n').Length - 2);
+			Assert.Equal(2, app.Log.Split('\n').Count(line => line.StartsWith("lsray.exe ")));
 		}, withSolution: true);
 		App.Run(app => {
 			var pano = Path.Combine(app.Dir, "pano.Bmp");

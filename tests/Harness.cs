@@ -22,7 +22,7 @@ sealed class App : IDisposable
 	public readonly List<string> Boxes = new List<string>();
 	readonly Queue<string> answers = new Queue<string>();
 	readonly HashSet<Form> seen = new HashSet<Form>();
-	readonly Dictionary<Form, string> pending = new Dictionary<Form, string>();
+	readonly List<KeyValuePair<Form, string>> pending = new List<KeyValuePair<Form, string>>();
 	Process xdo;
 	DateTime idle;
 	readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -88,36 +88,45 @@ sealed class App : IDisposable
 		}
 	}
 
-	// Each new dialog gets the next answer. Once xdotool has been idle for half a second, the open
-	// dialog gets the step that its state asks for, again until it closes: Mono's file dialogs take
-	// keys only once their name box has the focus, and now and then miss one.
+	// Each new dialog gets the next answer; Mono's own box for a missing folder (~/Desktop on a new
+	// machine, or a deleted one) is OK'd without one and is not among the Boxes. Once xdotool has
+	// been idle for half a second, the newest open dialog gets the step that its state asks for,
+	// again until it closes: Mono's file dialogs take keys only once their name box has the focus,
+	// now and then miss one, and take no name while the folder they show is missing, so they are
+	// moved to the home folder (Personal) first.
 	void AnswerDialogs(object sender, EventArgs e)
 	{
 		foreach (Form f in Application.OpenForms)
 			if (f != Form && f.Visible && seen.Add(f)) {
-				var text = f.GetType().GetField("msgbox_text", Any);
-				if (text != null) Boxes.Add((string)text.GetValue(f));
-				pending[f] = answers.Count > 0 ? answers.Dequeue() : text != null ? "yes" : "cancel";
+				var field = f.GetType().GetField("msgbox_text", Any);
+				var text = field == null ? null : (string)field.GetValue(f);
+				if (text != null && text.EndsWith("\" does not exist. Please verify that you have entered the correct directory name.")) { pending.Add(new KeyValuePair<Form, string>(f, "yes")); continue; }
+				if (text != null) Boxes.Add(text);
+				pending.Add(new KeyValuePair<Form, string>(f, answers.Count > 0 ? answers.Dequeue() : text != null ? "yes" : "cancel"));
 			}
-		foreach (var f in new List<Form>(pending.Keys)) if (f.IsDisposed || !f.Visible) pending.Remove(f);
+		pending.RemoveAll(p => p.Key.IsDisposed || !p.Key.Visible);
 		if (xdo != null && !xdo.HasExited) idle = DateTime.Now;
-		else if (DateTime.Now - idle > TimeSpan.FromSeconds(0.5))
-			foreach (var f in pending.Keys) { Step(f, pending[f]); break; }
+		else if (DateTime.Now - idle > TimeSpan.FromSeconds(0.5) && pending.Count > 0)
+			Step(pending[pending.Count - 1].Key, pending[pending.Count - 1].Value);
 	}
 
 	void Step(Form dialog, string answer)
 	{
-		Control name = null, ok = null, red = null;
+		Control name = null, ok = null, red = null, personal = null;
+		string folder = null;
 		foreach (Control c in dialog.Controls) {
 			if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) name = c;
 			if (c is Button && c.Text == "OK") ok = c;
 			if (c.GetType().Name == "BaseColorControl") red = c.GetChildAtPoint(new System.Drawing.Point(5, 45));
+			if (c.GetType().Name == "MWFFileView") folder = (string)c.GetType().GetProperty("CurrentRealFolder", Any).GetValue(c, null);
+			if (c.GetType().Name == "PopupButtonPanel") foreach (Control b in c.Controls) if (b.Text == "Personal") personal = b;
 		}
 		if (dialog.Text == "" && dialog.GetType().Name == "MessageBoxForm") dialog.Close();
 		else if (dialog.Text == "") return;
 		else if (answer == "yes") Xdo(dialog, "key Return");
 		else if (answer == "no" || answer == "cancel") Xdo(dialog, "key Escape");
 		else if (answer == "red") Xdo(dialog, Click(red) + " sleep 0.3 " + Click(ok));
+		else if (folder != null && !Directory.Exists(folder)) Xdo(dialog, Click(personal));
 		else if (name.Text != answer) Xdo(dialog, Click(name) + " sleep 0.2 key End shift+Home type --delay 5 '" + answer.Replace("\"", "\\\"") + "'");
 		else Xdo(dialog, Click(name) + " sleep 0.2 key Return");
 	}
@@ -129,12 +138,12 @@ sealed class App : IDisposable
 		return "mousemove " + p.X + " " + p.Y + " click 1";
 	}
 
-	// The keys go in a second xdotool run: after a search, xdotool would send them to the window
-	// found, and a Return or Escape that closes it would never be let go.
+	// Under Mono a Form's Handle is its X window: the dialog itself gets the focus, not a window
+	// with its title (a file dialog's Save or Open button is one). The keys go in a second xdotool
+	// run, so that a Return or Escape that closes the dialog is let go.
 	void Xdo(Form dialog, string keys)
 	{
-		var title = System.Text.RegularExpressions.Regex.Replace(dialog.Text, "[^A-Za-z0-9 ]", ".");
-		xdo = Process.Start(new ProcessStartInfo("sh", "-c \"timeout 5 xdotool search --onlyvisible --name '^" + title + "$' windowfocus --sync && sleep 0.2 && xdotool " + keys + "\"") { UseShellExecute = false });
+		xdo = Process.Start(new ProcessStartInfo("sh", "-c \"timeout 5 xdotool windowfocus --sync " + dialog.Handle + " && sleep 0.2 && xdotool " + keys + "\"") { UseShellExecute = false });
 		idle = DateTime.Now;
 	}
 

@@ -218,7 +218,7 @@ namespace MyFormProject
 			Visible=true;
 			Refresh();
 			for(int i=0;i<=100;i+=5) {
-				Opacity=(double)i/20.0;
+				Opacity=(double)i/100.0;
 				Refresh();
 			}
 		}
@@ -2338,7 +2338,7 @@ namespace MyFormProject
 					rt.SaveFile(Path.Combine(ptsname,"cubic.txt"),RichTextBoxStreamType.PlainText);
 
 					string lexe="ptstitcher";
-					System.Diagnostics.Process.Start(new ProcessStartInfo(lexe,"-o "+tempname+" cubic.txt "+tempname+"_1"+ext+" "+tempname+"_2"+ext+" "+tempname+"_3"+ext+" "+tempname+"_4"+ext+" "+tempname+"_5"+ext+" "+tempname+"_6"+ext) { WorkingDirectory=ptsname });
+					System.Diagnostics.Process.Start(new ProcessStartInfo(lexe,"-o \""+tempname+"\" cubic.txt \""+tempname+"_1"+ext+"\" \""+tempname+"_2"+ext+"\" \""+tempname+"_3"+ext+"\" \""+tempname+"_4"+ext+"\" \""+tempname+"_5"+ext+"\" \""+tempname+"_6"+ext+"\"") { WorkingDirectory=ptsname });
 				}
 			}
 			catch { MessageBox.Show("Can't execute lsray/lsrender, please add the LVS path to the systempath!"); }
@@ -2683,8 +2683,8 @@ namespace MyFormProject
 				}	
 				PrevFile="_eScape";
 				// Image.FromFile keeps the jpg open, so the previous preview must be released
-				// before lsray writes the same file path again.
-				if(piccy!=null) { piccy.Dispose(); }
+				// before lsray writes the same file path again, and the picture box let go of it.
+				if(piccy!=null) { pictureBox.Image=null; piccy.Dispose(); }
 				
 				tool ="lsray";
 				cmdline_prev+=PrevView+" \""+LSfile+"\" \"c:\\prev"+PrevFile+".jpg\"";
@@ -2761,11 +2761,11 @@ namespace MyFormProject
 			openFileDialog1.Multiselect=true;
 			openFileDialog1.Title ="Open Viewfiles to render";
 			
+			// The loaded solution is always listed first, ahead of the files picked in the
+			// dialog. If the dialog is cancelled, the save dialog still follows and the solution
+			// is merged alone.
+			if(LSfile!=null) { mergefiles=" \""+LSfile+"\""; }
 			if(openFileDialog1.ShowDialog()==DialogResult.OK)	{
-				// The loaded solution is always listed first, ahead of the files picked in the
-				// dialog. If the dialog is cancelled, mergefiles stays empty, yet the save dialog
-				// still follows.
-				if(LSfile!=null) { mergefiles=" \""+LSfile+"\""; }
 				for (int i = 0 ; i < openFileDialog1.FileNames.Length ; i++) {
 					mergefiles+=" \""+openFileDialog1.FileNames[i]+"\"";
 				}

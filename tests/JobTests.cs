@@ -142,6 +142,17 @@ public class JobTests
 			app.Click("button");
 			Assert.Equal(new Size(128, 96), app.Get<PictureBox>("pictureBox").Image.Size);
 			Assert.Contains("lsray -v -nt -rb 3 -aa 0 -x 128 -y 96.00 -alls -soft " + app.Solution + " c:\\prev_eScape.jpg", app.Log);
+			Exception repaint = null;
+			System.Threading.ThreadExceptionEventHandler caught = (sender, e) => repaint = e.Exception;
+			Application.ThreadException += caught;
+			var path = Environment.GetEnvironmentVariable("PATH");
+			Environment.SetEnvironmentVariable("PATH", "/usr/bin:/bin");
+			try { app.Click("button"); }
+			finally { Environment.SetEnvironmentVariable("PATH", path); }
+			Assert.Equal("Can't make preview or execute lsray, please add the LVS path to the systempath!", Assert.Single(app.Boxes));
+			app.Get<PictureBox>("pictureBox").Refresh();
+			Application.ThreadException -= caught;
+			Assert.Null(repaint);
 		}, withSolution: true);
 	}
 
@@ -179,6 +190,10 @@ public class JobTests
 			app.Answer("\"" + view + "\" \"" + attributes + "\"", merged, "yes").Click("b_merge");
 			app.Until(() => File.Exists(merged), "the merged file");
 			Assert.Contains("lsmerge -v -o " + merged + " " + app.Solution + " " + view + " " + attributes, app.Log);
+			var alone = Path.Combine(app.Dir, "alone.ls");
+			app.Answer("cancel", alone, "yes").Click("b_merge");
+			app.Until(() => File.Exists(alone), "the solution merged alone");
+			Assert.Contains("lsmerge -v -o " + alone + " " + app.Solution + "\n", app.Log);
 		}, withSolution: true);
 	}
 

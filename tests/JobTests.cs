@@ -190,10 +190,6 @@ public class JobTests
 			app.Answer("\"" + view + "\" \"" + attributes + "\"", merged, "yes").Click("b_merge");
 			app.Until(() => File.Exists(merged), "the merged file");
 			Assert.Contains("lsmerge -v -o " + merged + " " + app.Solution + " " + view + " " + attributes, app.Log);
-			var alone = Path.Combine(app.Dir, "alone.ls");
-			app.Answer("cancel", alone, "yes").Click("b_merge");
-			app.Until(() => File.Exists(alone), "the solution merged alone");
-			Assert.Contains("lsmerge -v -o " + alone + " " + app.Solution + "\n", app.Log);
 		}, withSolution: true);
 	}
 

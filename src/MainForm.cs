@@ -83,7 +83,7 @@ namespace MyFormProject
 		private System.Windows.Forms.Button b_ls2vrml;
 		private System.Windows.Forms.TabPage Imagesettings;
 		private System.Windows.Forms.NumericUpDown rb;
-		private System.Windows.Forms.NumericUpDown fsp;
+		private System.Windows.Forms.NumericUpDown fps;
 		private System.Windows.Forms.StatusBarPanel viewfile;
 		private System.Windows.Forms.ComboBox dm;
 		private System.Windows.Forms.Button b_openls;
@@ -311,7 +311,7 @@ namespace MyFormProject
 			this.b_openls = new System.Windows.Forms.Button();
 			this.dm = new System.Windows.Forms.ComboBox();
 			this.viewfile = new System.Windows.Forms.StatusBarPanel();
-			this.fsp = new System.Windows.Forms.NumericUpDown();
+			this.fps = new System.Windows.Forms.NumericUpDown();
 			this.rb = new System.Windows.Forms.NumericUpDown();
 			this.Imagesettings = new System.Windows.Forms.TabPage();
 			this.b_ls2vrml = new System.Windows.Forms.Button();
@@ -400,7 +400,7 @@ namespace MyFormProject
 			((System.ComponentModel.ISupportInitialize)(this.pano_width)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aa_treshold)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.viewfile)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.fsp)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.fps)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.rb)).BeginInit();
 			this.Imagesettings.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.stop_val)).BeginInit();
@@ -993,7 +993,7 @@ namespace MyFormProject
 			// Animation
 			// 
 			this.Animation.Controls.Add(this.step);
-			this.Animation.Controls.Add(this.fsp);
+			this.Animation.Controls.Add(this.fps);
 			this.Animation.Controls.Add(this.sf);
 			this.Animation.Controls.Add(this.ef);
 			this.Animation.Controls.Add(this.ani_on);
@@ -1206,18 +1206,18 @@ namespace MyFormProject
 			this.viewfile.Text = "Please load a Viewfile";
 			this.viewfile.Width = 185;
 			// 
-			// fsp
+			// fps
 			// 
-			this.fsp.Location = new System.Drawing.Point(176, 80);
-			this.fsp.Name = "fsp";
-			this.fsp.Size = new System.Drawing.Size(40, 21);
-			this.fsp.TabIndex = 7;
-			this.fsp.Value = new decimal(new int[] {
+			this.fps.Location = new System.Drawing.Point(176, 80);
+			this.fps.Name = "fps";
+			this.fps.Size = new System.Drawing.Size(40, 21);
+			this.fps.TabIndex = 7;
+			this.fps.Value = new decimal(new int[] {
 																									25,
 																									0,
 																									0,
 																									0});
-			this.fsp.ValueChanged += new System.EventHandler(this.GetAllParams);
+			this.fps.ValueChanged += new System.EventHandler(this.GetAllParams);
 			// 
 			// rb
 			// 
@@ -2112,7 +2112,7 @@ namespace MyFormProject
 			((System.ComponentModel.ISupportInitialize)(this.pano_width)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aa_treshold)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.viewfile)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.fsp)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.fps)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.rb)).EndInit();
 			this.Imagesettings.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.stop_val)).EndInit();
@@ -2220,7 +2220,7 @@ namespace MyFormProject
 					cmdline+=" -ef "+ef.Value;
 				}
 				cmdline+=" -step "+step.Value;
-				cmdline+=" -fps "+fsp.Value;
+				cmdline+=" -fps "+fps.Value;
 				if(interlace.Checked) { cmdline+=" -il"; }
 				if(odd.Checked) { cmdline+=" -odd"; }
 			}

@@ -112,7 +112,7 @@ public class JobTests
 		App.Run(app => {
 			var walk = app.Write("walk.la", "animation\n");
 			app.Answer(walk).Click("anibutton");
-			app.Get<NumericUpDown>("fsp").Value = 30;
+			app.Get<NumericUpDown>("fps").Value = 30;
 			app.Click("ani_on");
 			app.Click("interlace");
 			app.Click("odd");

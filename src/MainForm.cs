@@ -2270,8 +2270,8 @@ namespace MyFormProject
 			rt.SaveFile("c:\\_6.vw",RichTextBoxStreamType.PlainText);
 			
 			//text for image_out
-			string evf=" -svf \"c:\\_1.vw\" \"c:\\_2.vw\" \"c:\\_3.vw\"";
-			string svf=" \"c:\\_4.vw\"  \"c:\\_5.vw\" \"c:\\_6.vw\" -evf ";
+			string first_views=" -svf \"c:\\_1.vw\" \"c:\\_2.vw\" \"c:\\_3.vw\"";
+			string last_views=" \"c:\\_4.vw\"  \"c:\\_5.vw\" \"c:\\_6.vw\" -evf ";
 			
 			SaveFileDialog dlg=new SaveFileDialog();
 			dlg.Filter="tif - alpha and 48bit possible (*.Tif)|*.Tif|bmp (*.Bmp)|*.Bmp|jpg (*.Jpg)|*.Jpg";
@@ -2284,10 +2284,10 @@ namespace MyFormProject
 					// base_6 with the output's extension.
 					cmdline+=" \""+LSfile+"\" \""+dlg.FileName+"\"";
 					render.StartInfo.FileName=tool;
-					render.StartInfo.Arguments=evf+" -evf"+cmdline;
+					render.StartInfo.Arguments=first_views+" -evf"+cmdline;
 					render.Start();					
 					ls_merge.StartInfo.FileName=tool;
-					ls_merge.StartInfo.Arguments="-svf "+svf+cmdline;
+					ls_merge.StartInfo.Arguments="-svf "+last_views+cmdline;
 					ls_merge.Start();
 					// The UI thread waits for both renders before stitching, because ptstitcher
 					// needs all six face images on disk.
@@ -2295,7 +2295,7 @@ namespace MyFormProject
 					do { } while(!ls_merge.HasExited);
 				}
 				else {
-					cmdline+=evf+svf+" \""+LSfile+"\" \""+dlg.FileName+"\"";
+					cmdline+=first_views+last_views+" \""+LSfile+"\" \""+dlg.FileName+"\"";
 					render.StartInfo.FileName=tool;
 					render.StartInfo.Arguments=cmdline;
 					render.Start();
@@ -2305,9 +2305,9 @@ namespace MyFormProject
 				
 				if(!dontstitch.Checked) { 
 					// Make ptstitcher settings file and start stitch process
-							string tempname=Path.GetFileNameWithoutExtension(dlg.FileName);
+							string basename=Path.GetFileNameWithoutExtension(dlg.FileName);
 							string ext=Path.GetExtension(dlg.FileName);
-							string ptsname=Path.GetDirectoryName(dlg.FileName);
+							string outdir=Path.GetDirectoryName(dlg.FileName);
 							// ptlens is a stitcher script. The first line gives the output width,
 							// equal to pano_width, and the format. Each "o" line places one
 							// 90-degree face at a yaw or pitch.
@@ -2335,10 +2335,9 @@ namespace MyFormProject
 					rt.Text=ptlens;
 					// cubic.txt goes into the output directory, and ptstitcher is called with
 					// relative names, so it is started with that folder as its working directory.
-					rt.SaveFile(Path.Combine(ptsname,"cubic.txt"),RichTextBoxStreamType.PlainText);
+					rt.SaveFile(Path.Combine(outdir,"cubic.txt"),RichTextBoxStreamType.PlainText);
 
-					string lexe="ptstitcher";
-					System.Diagnostics.Process.Start(new ProcessStartInfo(lexe,"-o \""+tempname+"\" cubic.txt \""+tempname+"_1"+ext+"\" \""+tempname+"_2"+ext+"\" \""+tempname+"_3"+ext+"\" \""+tempname+"_4"+ext+"\" \""+tempname+"_5"+ext+"\" \""+tempname+"_6"+ext+"\"") { WorkingDirectory=ptsname });
+					System.Diagnostics.Process.Start(new ProcessStartInfo("ptstitcher","-o \""+basename+"\" cubic.txt \""+basename+"_1"+ext+"\" \""+basename+"_2"+ext+"\" \""+basename+"_3"+ext+"\" \""+basename+"_4"+ext+"\" \""+basename+"_5"+ext+"\" \""+basename+"_6"+ext+"\"") { WorkingDirectory=outdir });
 				}
 			}
 			catch { MessageBox.Show("Can't execute lsray/lsrender, please add the LVS path to the systempath!"); }

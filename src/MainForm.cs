@@ -2514,8 +2514,8 @@ namespace MyFormProject
 						}
 						if (line.StartsWith("distance")) {
 							line=line.Replace('.',',');
-							string[] friese_values=line.Split(':');
-							double frieseAngle=Convert.ToDouble(friese_values[1]);
+							string[] distance_values=line.Split(':');
+							double distance=Convert.ToDouble(distance_values[1]);
 						}
 						if (line.StartsWith("window"))
 						{

@@ -218,7 +218,7 @@ namespace MyFormProject
 			Visible=true;
 			Refresh();
 			for(int i=0;i<=100;i+=5) {
-				Opacity=(double)i/100.0;
+				Opacity=i/100.0;
 				Refresh();
 			}
 		}
@@ -2163,7 +2163,7 @@ namespace MyFormProject
 			}
 			else {  
 				
-				tool+="lsray.exe";			
+				tool="lsray.exe";			
 				if(gl.Checked) { cmdline+=" -gl"; }
 				if(soft.Checked) { cmdline+=" -soft"; }
 				if(sh.Checked) { cmdline+=" -sh"; }

@@ -2371,12 +2371,12 @@ namespace MyFormProject
 						string outdir= Path.GetDirectoryName(saveFileDialog1.FileName);
 						preview.Text=outdir;
 						System.Diagnostics.Process.Start(tool,cmdline
-						                                 +Viewfile+" -roi 0 0 "+wi/2+" "+he+" \""+LSfile+"\" \""+Path.Combine(Path.GetDirectoryName(saveFileDialog1.FileName),Path.GetFileNameWithoutExtension(saveFileDialog1.FileName)+"_left" +Path.GetExtension(saveFileDialog1.FileName))+"\"");
+						                                 +Viewfile+" -roi 0 0 "+wi/2+" "+he+" \""+LSfile+"\" \""+Path.Combine(outdir,Path.GetFileNameWithoutExtension(saveFileDialog1.FileName)+"_left" +Path.GetExtension(saveFileDialog1.FileName))+"\"");
 						
 						System.Diagnostics.Process.Start(tool,cmdline
-						                                 +Viewfile+" -roi "+wi/2+" 0 "+wi+" "+he+" \""+LSfile+"\" \""+Path.Combine(Path.GetDirectoryName(saveFileDialog1.FileName),Path.GetFileNameWithoutExtension(saveFileDialog1.FileName)+"_right"+Path.GetExtension(saveFileDialog1.FileName))+"\"");
+						                                 +Viewfile+" -roi "+wi/2+" 0 "+wi+" "+he+" \""+LSfile+"\" \""+Path.Combine(outdir,Path.GetFileNameWithoutExtension(saveFileDialog1.FileName)+"_right"+Path.GetExtension(saveFileDialog1.FileName))+"\"");
 																		
-						preview.Text=cmdline+Viewfile+" -roi "+he/2+" 0 "+wi+" "+he+" \""+Path.GetDirectoryName(saveFileDialog1.FileName)+"\\"+Path.GetFileNameWithoutExtension(saveFileDialog1.FileName)+"_xxxxx"+Path.GetExtension(saveFileDialog1.FileName)+"\"";
+						preview.Text=cmdline+Viewfile+" -roi "+he/2+" 0 "+wi+" "+he+" \""+outdir+"\\"+Path.GetFileNameWithoutExtension(saveFileDialog1.FileName)+"_xxxxx"+Path.GetExtension(saveFileDialog1.FileName)+"\"";
 					} else {
 						// cmdline is appended to here, so pressing render twice without another
 						// getit would not stack arguments. getit at the top of this method resets
